@@ -21,6 +21,11 @@ namespace Nova.LCT.ChipVersionManager
         private ToolTip _toolTip = new ToolTip();
         private string _currentToolTipText = string.Empty;
         /// <summary>
+        /// Set while dataGridView1_CellValueChanged ends the edit; Mono's EndEdit commits the tick
+        /// cell again, which re-enters the handler, and there it must not end the edit again.
+        /// </summary>
+        private bool _isEndingEdit = false;
+        /// <summary>
         /// 构造函数
         /// </summary>
         public Form_ChipVersion()
@@ -139,7 +144,12 @@ namespace Nova.LCT.ChipVersionManager
 
         private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            DataGridView_ChipVersion.EndEdit();
+            if (!_isEndingEdit)
+            {
+                _isEndingEdit = true;
+                DataGridView_ChipVersion.EndEdit();
+                _isEndingEdit = false;
+            }
             if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 DataGridViewCheckBoxCell cell = DataGridView_ChipVersion.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewCheckBoxCell;

@@ -73,6 +73,21 @@ namespace Nova.LCT.ChipVersionManager.Tests
         }
 
         [Fact]
+        public void EndingATickCellsEdit_AsTheGridsLeaveDoes_KeepsTheChoice()
+        {
+            using (TestForm form = CreateForm(Versions(1)))
+            {
+                form.Show();
+                form.Grid.CurrentCell = form.Grid.Rows[0].Cells[0];
+                form.Grid.BeginEdit(false);
+                form.Grid.EndEdit();
+                form.ClickButton("crystalButton_Confirm");
+
+                Assert.Equal("V1", form.GetCheckedChipVersion().Version);
+            }
+        }
+
+        [Fact]
         public void Confirm_ReturnsTheTickedCopy_AndLeavesTheCallersObjects()
         {
             List<ChipVersionUI> versions = Versions(0);

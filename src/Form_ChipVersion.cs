@@ -110,7 +110,7 @@ namespace Nova.LCT.ChipVersionManager
 
         private void DataGridView1_CellMouseMove(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.ColumnIndex == 2 && e.RowIndex >= 0)
+            if (e.ColumnIndex == 1 && e.RowIndex >= 0)
             {
                 string cellValue = DataGridView_ChipVersion.Rows[e.RowIndex].Cells[e.ColumnIndex].Value?.ToString() ?? string.Empty;
                 // The tooltip is reset only when the text changes, not on every mouse move.
@@ -125,7 +125,7 @@ namespace Nova.LCT.ChipVersionManager
         private void DataGridView1_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
         {
             // 鼠标离开单元格，清除 ToolTip
-            if (e.ColumnIndex == 2 && e.RowIndex >= 0)
+            if (e.ColumnIndex == 1 && e.RowIndex >= 0)
             {
                 _toolTip.SetToolTip(DataGridView_ChipVersion, string.Empty);
                 _currentToolTipText = string.Empty;

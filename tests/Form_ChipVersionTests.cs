@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Nova.LCT.ChipVersionManager;
 using Xunit;
@@ -123,6 +124,25 @@ namespace Nova.LCT.ChipVersionManager.Tests
             using (TestForm form = CreateForm(Versions(-1)))
             {
                 Assert.Null(form.GetCheckedChipVersion());
+            }
+        }
+
+        [Fact]
+        public void RestingTheMouseOnAVersion_SetsTheGridsToolTip_AndLeavingClearsIt()
+        {
+            using (TestForm form = CreateForm(Versions(0)))
+            {
+                BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                MethodInfo onCellMouseMove = typeof(DataGridView).GetMethod("OnCellMouseMove", flags);
+                MethodInfo onCellMouseLeave = typeof(DataGridView).GetMethod("OnCellMouseLeave", flags);
+                ToolTip toolTip = (ToolTip)typeof(Form_ChipVersion).GetField("_toolTip", flags).GetValue(form);
+
+                onCellMouseMove.Invoke(form.Grid, new object[] { new DataGridViewCellMouseEventArgs(1, 1, 5, 5, new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0)) });
+                Assert.Equal("V1", toolTip.GetToolTip(form.Grid));
+                onCellMouseMove.Invoke(form.Grid, new object[] { new DataGridViewCellMouseEventArgs(1, 2, 5, 5, new MouseEventArgs(MouseButtons.None, 0, 5, 5, 0)) });
+                Assert.Equal("V2", toolTip.GetToolTip(form.Grid));
+                onCellMouseLeave.Invoke(form.Grid, new object[] { new DataGridViewCellEventArgs(1, 2) });
+                Assert.Equal(string.Empty, toolTip.GetToolTip(form.Grid));
             }
         }
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using Nova.LCT.ChipVersionManager;
 using Xunit;
 
 namespace Nova.LCT.ChipVersionManager.Tests

@@ -21,8 +21,8 @@ namespace Nova.LCT.ChipVersionManager
         private ToolTip _toolTip = new ToolTip();
         private string _currentToolTipText = string.Empty;
         /// <summary>
-        /// Set while dataGridView1_CellValueChanged ends the edit; Mono's EndEdit commits the tick
-        /// cell again, which re-enters the handler, and there it must not end the edit again.
+        /// Set while DataGridView_ChipVersion_CellValueChanged ends the edit; Mono's EndEdit commits
+        /// the tick cell again, which re-enters the handler, and there it must not end the edit again.
         /// </summary>
         private bool _isEndingEdit = false;
         /// <summary>
@@ -102,13 +102,13 @@ namespace Nova.LCT.ChipVersionManager
             DataGridView_ChipVersion.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
             DataGridView_ChipVersion.DefaultCellStyle.Format = "...";
 
-            DataGridView_ChipVersion.CellMouseMove += DataGridView1_CellMouseMove;
-            DataGridView_ChipVersion.CellMouseLeave += DataGridView1_CellMouseLeave;
-            this.DataGridView_ChipVersion.CurrentCellDirtyStateChanged += new System.EventHandler(this.dataGridView1_CurrentCellDirtyStateChanged);
-            this.DataGridView_ChipVersion.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellValueChanged);
+            DataGridView_ChipVersion.CellMouseMove += DataGridView_ChipVersion_CellMouseMove;
+            DataGridView_ChipVersion.CellMouseLeave += DataGridView_ChipVersion_CellMouseLeave;
+            this.DataGridView_ChipVersion.CurrentCellDirtyStateChanged += new System.EventHandler(this.DataGridView_ChipVersion_CurrentCellDirtyStateChanged);
+            this.DataGridView_ChipVersion.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGridView_ChipVersion_CellValueChanged);
         }
 
-        private void DataGridView1_CellMouseMove(object sender, DataGridViewCellMouseEventArgs e)
+        private void DataGridView_ChipVersion_CellMouseMove(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.ColumnIndex == 1 && e.RowIndex >= 0)
             {
@@ -122,7 +122,7 @@ namespace Nova.LCT.ChipVersionManager
             }
         }
 
-        private void DataGridView1_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
+        private void DataGridView_ChipVersion_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
         {
             // 鼠标离开单元格，清除 ToolTip
             if (e.ColumnIndex == 1 && e.RowIndex >= 0)
@@ -132,7 +132,7 @@ namespace Nova.LCT.ChipVersionManager
             }
         }
 
-        private void dataGridView1_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        private void DataGridView_ChipVersion_CurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
             if (DataGridView_ChipVersion.CurrentCell is DataGridViewCheckBoxCell)
             {
@@ -142,7 +142,7 @@ namespace Nova.LCT.ChipVersionManager
             }
         }
 
-        private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        private void DataGridView_ChipVersion_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (!_isEndingEdit)
             {
